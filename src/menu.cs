@@ -48,7 +48,7 @@ public class menu : MonoBehaviour {
 	
 	void Start(){
 		
-		IGamesAdsManager.Instance.HideGplus();
+		DaldaLorAdsManager.Instance.HideGplus();
 		
 		// Static, so it counts every load of the menu scene for the whole session, not per
 		// instance.

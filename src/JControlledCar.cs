@@ -7,7 +7,7 @@ using System.Collections;
 /// </summary>
 [RequireComponent (typeof (Rigidbody))]
 
-public class player : MonoBehaviour
+public class JControlledCar : MonoBehaviour
 {
 public float steerstrength = 30f;
 
@@ -47,7 +47,7 @@ private bool isreverse;
 
 private bool levelfail = false;
 
-private bool levelcomplete=false;
+public static bool levelcomplete=false;
 
 private string Gearvalue;
 
@@ -80,6 +80,10 @@ pausebg=(GameObject.Find("pausescreen") as GameObject).guiTexture;
 	
 		pausebg.gameObject.SetActive(false);
 
+HelpPop=GameObject.Find("HelpPop").guiTexture;
+instructions=GameObject.Find("instructions").guiTexture;
+levelcomplete=false;
+
 
 }
 
@@ -100,7 +104,7 @@ isaccelarate= multitouch.accelG;
 
 isbrake = multitouch.deAccelG;
 
-steeringangle = steerworking.wheelAngle;
+steeringangle = steering.angle;
 
 isreverse =multitouch.gearG;
 
@@ -261,6 +265,10 @@ camview=1;
 
 	private GUITexture pausebg;
 	public static bool gamepause;
+	public static bool passcamera;
+	public static bool isskip;
+	public static GUITexture HelpPop;
+	public static GUITexture instructions;
 	private GUITexture pausesymbol;
 	
 private float currentspeed;
