@@ -43,7 +43,9 @@ public static class Host
 		repeats.Clear();
 		pointer = new Vector3(Screen.width / 2, Screen.height / 2, 0);
 		held = ended = false;
-		foreach (string step in args.Skip(1).Where(s => s.StartsWith("pref:")))
+		string scene = args.First(a => !a.StartsWith("pref:"));
+		List<string> steps = args.Where(a => a != scene).ToList();
+		foreach (string step in steps.Where(s => s.StartsWith("pref:")))
 		{
 			string[] kv = step.Substring(5).Split('=', 2);
 			int number;
@@ -51,8 +53,8 @@ public static class Host
 			else PlayerPrefs.SetString(kv[0], kv[1]);
 		}
 		bool ok = true;
-		Load(args[0]);
-		foreach (string step in args.Skip(1).Where(s => !s.StartsWith("pref:")))
+		Load(scene);
+		foreach (string step in steps.Where(s => !s.StartsWith("pref:")))
 		{
 			if (ended) break;
 			if (!Play(step))
@@ -223,8 +225,8 @@ public static class Host
 			Rect r = t == null ? new Rect() : t.GetScreenRect();
 			if (r.width > 0 && r.height > 0 && r.xMax > 0 && r.x < Screen.width && r.yMax > 0 && r.y < Screen.height)
 				Say("  picture " + o.name + " " + r + " texture " + (t.texture == null ? "none" : t.texture.name) + " alpha " + t.color.a.ToString("0.##", CultureInfo.InvariantCulture));
-			if (o.renderer != null && o.renderer.material.mainTexture != null)
-				Say("  model " + o.name + " texture " + o.renderer.material.mainTexture.name);
+			if (o.renderer != null)
+				Say("  model " + o.name + (o.renderer.material.mainTexture == null ? "" : " texture " + o.renderer.material.mainTexture.name));
 		}
 		foreach (Drawing d in Engine.Drawn)
 			Say("  gui " + d.kind + " \"" + d.text + "\" " + d.rect + (d.angle != 0 ? " rotated " + d.angle.ToString(CultureInfo.InvariantCulture) : ""));

@@ -158,7 +158,7 @@ public static class Scenes
 	{
 		menuWolf menu = MainCamera().AddComponent<menuWolf>();
 		menu.UpGradeWolfs = new GameObject[5];
-		for (int i = 0; i < 5; i++) menu.UpGradeWolfs[i] = Obj("WOLF" + (i + 1), 10 * i, 0, 5);
+		for (int i = 0; i < 5; i++) (menu.UpGradeWolfs[i] = Obj("WOLF" + (i + 1), 10 * i, 0, 5)).AddComponent<Renderer>();
 		Fill(menu, .5f, 2f);
 	}
 

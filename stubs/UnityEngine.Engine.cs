@@ -97,6 +97,7 @@ namespace UnityEngine
 			foreach (GameObject o in objects.ToArray()) Object.Destroy(o);
 			pending.Clear();
 			collisions.Clear();
+			Drawn.Clear();
 			pressedAt = null;
 			UnderPointer = null;
 			string scene;

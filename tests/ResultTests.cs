@@ -1,10 +1,11 @@
 using UnityEngine;
 using Xunit;
 
-public class LevelcompleteTests
+/// <summary>Jobs 8 and 9: the level-complete and level-failed screens.</summary>
+public class ResultTests
 {
 	[Fact]
-	public void RatesTheTimeAndUnlocksTheNextLevelAndBuses()
+	public void LevelCompleteRatesTheTimeAndUnlocksTheNextLevelAndBuses()
 	{
 		JControlledCar.timeseconds = 150;
 		JControlledCar.currentlevel = 4;
