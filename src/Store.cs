@@ -100,7 +100,9 @@ iTween.MoveTo(lockTex3.gameObject, iTween.Hash("y",_lock3pos.y,"time",0.75,"dela
 
 }
 void Update () {
-
+if (Input.GetMouseButtonDown (0)) {
+MovementControl(Input.mousePosition);
+}
 }
 private void MovementControl(Vector2 position)
 {

@@ -8,6 +8,7 @@ public class levels : MonoBehaviour {
 	int levelcompletecheck1;
 	
 	void Start () {
+		levelcompletecheck1 = PlayerPrefs.GetInt(gameEnum.LevelsUnlocked);
 	}
 	
 	void Update () {

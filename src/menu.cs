@@ -143,8 +143,9 @@ public class menu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		
-		
+		if (Input.GetMouseButtonDown(0)) {
+			MovementControl(Input.mousePosition);
+		}
 	}
 	
 	void  MovementControl (Vector2 position)

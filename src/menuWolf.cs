@@ -190,6 +190,14 @@ public class menuWolf : MonoBehaviour {
 		GuiTextureSizer(Ug_Previous,63,63);
 		GuiTextureSizer(HomeUg,101,98);
 		
+		// Every wolf starts switched off. On return from a level, Upgrade -> CheckIndex below then
+		// switches wolf 1 on, so the wolf page opens showing it.
+		UpGradeWolfs[0].gameObject.SetActive(false);
+		UpGradeWolfs[1].gameObject.SetActive(false);
+		UpGradeWolfs[2].gameObject.SetActive(false);
+		UpGradeWolfs[3].gameObject.SetActive(false);
+		UpGradeWolfs[4].gameObject.SetActive(false);		
+		
 		// When the player returns from a level with "ComeFrom" set to "Level", the title intro is
 		// skipped and the wolf page opens at once. Any other value, or a missing key (GetString
 		// gives an empty string), plays the full intro.
@@ -218,15 +226,6 @@ public class menuWolf : MonoBehaviour {
 			Upgrade();
 		}
 		
-			
-		// Runs after the else branch, so on return from a level it switches off the wolf that
-		// Upgrade -> CheckIndex just switched on. The wolf page then opens with no wolf showing
-		// until Next or Previous is clicked.
-		UpGradeWolfs[0].gameObject.SetActive(false);
-		UpGradeWolfs[1].gameObject.SetActive(false);
-		UpGradeWolfs[2].gameObject.SetActive(false);
-		UpGradeWolfs[3].gameObject.SetActive(false);
-		UpGradeWolfs[4].gameObject.SetActive(false);		
 			
 	}
 	

@@ -142,9 +142,7 @@ public class newsmoothfollow : MonoBehaviour {
 	void Update () {
 
 
-		if(!showbtns){
-			multitouch.controls.SetActive(false);
-		}
+		multitouch.controls.SetActive(showbtns);
 
 		// The view number comes from JControlledCar each frame; the checks below may override it
 		// for this frame only.
@@ -246,6 +244,7 @@ public class newsmoothfollow : MonoBehaviour {
 			// never set here, so it stays 0 and the time goes negative.
 			float fensec = (Time.time - startTime);
 			restSeconds = countDownSeconds - fensec;
+			JControlledCar.timeseconds = restSeconds;
 			// Exact float equality, so this is reached only if the value lands exactly on 60.
 			if(restSeconds == 60)
 			{
