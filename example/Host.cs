@@ -226,7 +226,7 @@ public static class Host
 			if (r.width > 0 && r.height > 0 && r.xMax > 0 && r.x < Screen.width && r.yMax > 0 && r.y < Screen.height)
 				Say("  picture " + o.name + " " + r + " texture " + (t.texture == null ? "none" : t.texture.name) + " alpha " + t.color.a.ToString("0.##", CultureInfo.InvariantCulture));
 			if (o.renderer != null)
-				Say("  model " + o.name + (o.renderer.material.mainTexture == null ? "" : " texture " + o.renderer.material.mainTexture.name));
+				Say("  model " + o.name + " at " + o.transform.position + (o.renderer.material.mainTexture == null ? "" : " texture " + o.renderer.material.mainTexture.name));
 		}
 		foreach (Drawing d in Engine.Drawn)
 			Say("  gui " + d.kind + " \"" + d.text + "\" " + d.rect + (d.angle != 0 ? " rotated " + d.angle.ToString(CultureInfo.InvariantCulture) : ""));

@@ -7,9 +7,9 @@ public class SelectionTests
 	[Fact]
 	public void UnlockedLevelsShowUnlockedAndOpen()
 	{
-		string screen = Game.Play("pref:LevelsUnlocked=3", "LEVELSELECTION", "wait:0.1");
-		Assert.Contains("model Level3 texture unlock", screen);
-		Assert.Contains("model Level4 texture lock", screen);
+		Game.Play("pref:LevelsUnlocked=3", "LEVELSELECTION", "wait:0.1");
+		Assert.Equal("unlock", GameObject.Find("Level3").renderer.material.mainTexture.name);
+		Assert.Equal("lock", GameObject.Find("Level4").renderer.material.mainTexture.name);
 		Assert.Contains("scene: LEVEL3", Game.Play("pref:LevelsUnlocked=3", "LEVELSELECTION", "wait:0.1", "click:LEVEL 3"));
 	}
 }
