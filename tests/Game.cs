@@ -1,4 +1,5 @@
 using System.IO;
+using UnityEngine;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -12,5 +13,23 @@ static class Game
 		Assert.True(Host.Run(output, args), output.ToString());
 		Assert.DoesNotContain("error:", output.ToString());
 		return output.ToString();
+	}
+
+	/// <summary>Goes on with the scene the last run left, for the given seconds.</summary>
+	public static void Frames(float seconds)
+	{
+		for (int i = 0; i < seconds / Host.FrameTime; i++) Engine.Frame(Host.FrameTime);
+	}
+
+	public static JControlledCar Bus()
+	{
+		foreach (GameObject o in Engine.Objects)
+			if (o.GetComponent<JControlledCar>() != null) return o.GetComponent<JControlledCar>();
+		return null;
+	}
+
+	public static string ScreenRect(string name)
+	{
+		return GameObject.Find(name).guiTexture.GetScreenRect().ToString();
 	}
 }

@@ -9,11 +9,19 @@ public class MenuTests
 	public void MenuButtonsSlideInAndOpenTheirScenes()
 	{
 		Game.Play("Menu", "wait:3");
-		Assert.Equal("(896, 64, 160, 160)", GameObject.Find("PlayBtn").guiTexture.GetScreenRect().ToString());
+		Assert.Equal("(896, 64, 160, 160)", Game.ScreenRect("PlayBtn"));
 		Assert.Contains("scene: TruckSelection", Game.Play("Menu", "wait:3", "click:PlayBtn"));
 		Assert.Equal("TruckSelection", Loading.levelName);
 		Assert.Contains("scene: settingsnew", Game.Play("Menu 1", "wait:3", "click:SettingsBtn"));
 		Assert.Contains("scene: Store", Game.Play("Menu", "wait:3", "click:store"));
+	}
+
+	[Fact]
+	public void SettingsHomeOpensTheMenu()
+	{
+		Game.Play("settingsnew", "wait:3.5");
+		Assert.Equal("(665.6, 104, 128, 71)", Game.ScreenRect("home"));
+		Assert.Contains("scene: Menu", Game.Play("settingsnew", "wait:3.5", "click:home"));
 	}
 
 	[Fact]
