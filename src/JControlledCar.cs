@@ -66,9 +66,9 @@ private string levelname;
 private Vector3 pausePos = new Vector3(0.21f, 0.3f, 1f);
 
 /// <summary>
-/// The pause icon and pause panel are found by object name, so a scene without "pause" or
-/// "pausescreen" throws here. The icon is a square one twelfth of the screen width wide, and the
-/// panel stays hidden until the icon is tapped.
+/// The pause icon, pause panel and level-1 help overlays are found by object name, so a scene
+/// without "pause", "pausescreen", "HelpPop" or "instructions" throws here. The icon is a square
+/// one twelfth of the screen width wide, and the panel stays hidden until the icon is tapped.
 /// </summary>
 void Awake(){
 

@@ -279,7 +279,6 @@ namespace UnityEngine
 	public class GUIText : Component
 	{
 		public int fontSize;
-		public string text = "";
 	}
 
 	public class Camera : Component
