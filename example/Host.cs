@@ -44,7 +44,8 @@ public static class Host
 		pointer = new Vector3(Screen.width / 2, Screen.height / 2, 0);
 		held = ended = false;
 		string scene = args.First(a => !a.StartsWith("pref:"));
-		List<string> steps = args.Where(a => a != scene).ToList();
+		List<string> steps = args.ToList();
+		steps.Remove(scene);
 		foreach (string step in steps.Where(s => s.StartsWith("pref:")))
 		{
 			string[] kv = step.Substring(5).Split('=', 2);
@@ -108,7 +109,7 @@ public static class Host
 		case "rpm":
 			JControlledCar bus = Bus();
 			if (bus == null) return false;
-			foreach (WheelCollider wheel in new[] { bus.frontleft, bus.frontright, bus.rearleft, bus.rearright }) wheel.rpm = Number(p[1]);
+			foreach (WheelCollider wheel in Wheels(bus)) wheel.rpm = Number(p[1]);
 			return true;
 		case "hit":
 			GameObject other = GameObject.Find(p[1]);
@@ -148,6 +149,8 @@ public static class Host
 	{
 		return Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<JControlledCar>()).FirstOrDefault(c => c != null);
 	}
+
+	static WheelCollider[] Wheels(JControlledCar bus) { return new[] { bus.frontleft, bus.frontright, bus.rearleft, bus.rearright }; }
 
 	static void Press(Vector3 at, float seconds)
 	{
@@ -233,7 +236,7 @@ public static class Host
 		if (Camera.main != null) Say("  camera at " + Camera.main.transform.position);
 		JControlledCar bus = Bus();
 		if (bus != null)
-			Say("  bus: gear " + bus.currentgear + ", wheel torque " + string.Join(" ", new[] { bus.frontleft, bus.frontright, bus.rearleft, bus.rearright }.Select(w => w.motorTorque.ToString("0.###", CultureInfo.InvariantCulture))) + ", steering wheel at " + steering.angle.ToString("0.#", CultureInfo.InvariantCulture));
+			Say("  bus: gear " + bus.currentgear + ", wheel torque " + string.Join(" ", Wheels(bus).Select(w => w.motorTorque.ToString("0.###", CultureInfo.InvariantCulture))) + ", steering wheel at " + steering.angle.ToString("0.#", CultureInfo.InvariantCulture));
 		Say("time " + Time.time.ToString("0.##", CultureInfo.InvariantCulture) + " s, time scale " + Time.timeScale + ", sound volume " + AudioListener.volume);
 		Say("saved: " + string.Join(", ", Engine.SavedValues.Select(kv => kv.Key + "=" + kv.Value)));
 	}
