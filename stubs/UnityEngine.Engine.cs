@@ -59,11 +59,9 @@ namespace UnityEngine
 		/// <summary>Empties the scene, the saved values and the clock, as a new run of the game.</summary>
 		public static void Reset()
 		{
-			foreach (GameObject o in objects.ToArray()) Object.Destroy(o);
+			ClearScene();
 			assets.Clear();
 			levels.Clear();
-			pending.Clear();
-			collisions.Clear();
 			Keys.Clear();
 			PlayerPrefs.DeleteAll();
 			clock = 0;
@@ -71,8 +69,6 @@ namespace UnityEngine
 			Time.time = Time.deltaTime = 0;
 			Time.timeScale = 1;
 			requested = null;
-			pressedAt = null;
-			UnderPointer = null;
 			Input.held = Input.down = Input.up = false;
 			AudioListener.volume = 1;
 		}
@@ -94,12 +90,7 @@ namespace UnityEngine
 		/// <summary>Replaces the scene with the one named; false when the game has no such scene.</summary>
 		public static bool LoadLevel(string name)
 		{
-			foreach (GameObject o in objects.ToArray()) Object.Destroy(o);
-			pending.Clear();
-			collisions.Clear();
-			Drawn.Clear();
-			pressedAt = null;
-			UnderPointer = null;
+			ClearScene();
 			string scene;
 			loading = true;
 			try { scene = Build(name ?? ""); }
@@ -107,8 +98,20 @@ namespace UnityEngine
 			if (scene == null) return false;
 			Application.loadedLevelName = scene;
 			if (!levels.Contains(scene)) levels.Add(scene);
-			foreach (GameObject o in objects.ToArray()) Awaken(o);
+			foreach (GameObject o in objects.ToArray())
+				if (o.transform.parent == null) Awaken(o);
 			return true;
+		}
+
+		/// <summary>Destroys the scene's objects with their waiting coroutines, invokes, collisions and drawings.</summary>
+		static void ClearScene()
+		{
+			foreach (GameObject o in objects.ToArray()) Object.Destroy(o);
+			pending.Clear();
+			collisions.Clear();
+			Drawn.Clear();
+			pressedAt = null;
+			UnderPointer = null;
 		}
 
 		/// <summary>Moves the pointer; a change of held makes the press or release of this frame.</summary>
