@@ -7,11 +7,12 @@ public class WolfMenuTests
 	[Fact]
 	public void ALevelThenAWolfIsChosen()
 	{
-		string output = Game.Play("WolfMenu", "wait:6", "click:PlayM", "wait:2", "click:Level3", "wait:3", "click:Ug_Next", "wait:0.1", "tap:WOLF2");
+		string output = Game.Play("WolfMenu", "wait:6", "click:PlayM", "wait:2", "click:Level3", "wait:3", "click:Ug_Next", "wait:0.1", "tap:WOLF2", "wait:0.1");
 		Assert.Equal(3, PlayerPrefs.GetInt("Level"));
 		Assert.Equal(2, PlayerPrefs.GetInt("WolfNo"));
 		Assert.Equal("WOLF2", menuWolf.selectedwolf);
 		Assert.Contains("scene: Loading", output);
+		Assert.Contains("scene: LEVEL3", output);
 	}
 
 	[Fact]
