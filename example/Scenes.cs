@@ -55,7 +55,7 @@ public static class Scenes
 		selectedBikeData data = selection.AddComponent<selectedBikeData>();
 		SelectCar carousel = selection.AddComponent<SelectCar>();
 		data.CarsObj = carousel.CarsObj = Obj("CarsObj");
-		for (int i = 1; i <= 5; i++) Obj("Bus" + i + "_New", 0, 0, 0, Obj("Car" + i, 50 * (i - 1), 0, 0, data.CarsObj)).AddComponent<Renderer>();
+		for (int i = 1; i <= 5; i++) Obj("Bus" + i + "_New", 50 * (i - 1), 0, 0, Obj("Car" + i, 50 * (i - 1), 0, 0, data.CarsObj)).AddComponent<Renderer>();
 		data.CarLocks = new GUITexture[4];
 		for (int i = 0; i < 4; i++) data.CarLocks[i] = Picture("CarLock" + (i + 2), 0.1f + 0.2f * i, 0.6f);
 		data.home = Picture("home", .02f, .02f);
