@@ -113,8 +113,9 @@ public static class Host
 			return true;
 		case "hit":
 			GameObject other = GameObject.Find(p[1]);
-			if (Bus() == null || !other) return false;
-			Engine.Collide(Bus().gameObject, other);
+			bus = Bus();
+			if (bus == null || !other) return false;
+			Engine.Collide(bus.gameObject, other);
 			Frame();
 			return true;
 		}
