@@ -146,7 +146,8 @@ public static class Host
 		return null;
 	}
 
-	static JControlledCar Bus()
+	/// <summary>The bus of the scene, when one is driving.</summary>
+	public static JControlledCar Bus()
 	{
 		return Engine.Objects.Where(o => o.activeInHierarchy).Select(o => o.GetComponent<JControlledCar>()).FirstOrDefault(c => c != null);
 	}
@@ -163,7 +164,8 @@ public static class Host
 		Frame();
 	}
 
-	static void Frames(float seconds)
+	/// <summary>Runs the scene for the given seconds, following each LoadLevel.</summary>
+	public static void Frames(float seconds)
 	{
 		for (int i = 0; i < Math.Round(seconds / FrameTime) && !ended; i++) Frame();
 	}

@@ -9,11 +9,11 @@ public class DrivingTests
 	{
 		selectedBikeData.selectedbike = null;
 		string output = Game.Play("LEVEL1", "wait:5", "hold:GDrivee:0.5");
-		Assert.Equal("Bus3_New(Clone)", Game.Bus().name);
+		Assert.Equal("Bus3_New(Clone)", Host.Bus().name);
 		Assert.Contains("gui label \"00:01\"", output);
 		Assert.Equal(4, JControlledCar.camview);
-		Assert.Equal(0.25f, Game.Bus().frontleft.motorTorque);
-		Assert.Equal(250 / 3.5f * 0.25f / 2, Game.Bus().rearleft.motorTorque);
+		Assert.Equal(0.25f, Host.Bus().frontleft.motorTorque);
+		Assert.Equal(250 / 3.5f * 0.25f / 2, Host.Bus().rearleft.motorTorque);
 	}
 
 	[Fact]
@@ -21,8 +21,8 @@ public class DrivingTests
 	{
 		selectedBikeData.selectedbike = "Bus4_New";
 		Game.Play("LEVEL1", "key:UP:0.2");
-		Assert.Equal("Bus4_New(Clone)", Game.Bus().name);
-		Assert.Equal(0.25f, Game.Bus().frontright.motorTorque);
+		Assert.Equal("Bus4_New(Clone)", Host.Bus().name);
+		Assert.Equal(0.25f, Host.Bus().frontright.motorTorque);
 		selectedBikeData.selectedbike = null;
 	}
 
@@ -30,9 +30,9 @@ public class DrivingTests
 	public void GearsShiftUpAndDownByWheelRpm()
 	{
 		Game.Play("LEVEL1", "rpm:1000", "wait:0.1");
-		Assert.Equal(1, Game.Bus().currentgear);
+		Assert.Equal(1, Host.Bus().currentgear);
 		Game.Play("LEVEL1", "rpm:1000", "wait:0.1", "rpm:300", "wait:0.1");
-		Assert.Equal(0, Game.Bus().currentgear);
+		Assert.Equal(0, Host.Bus().currentgear);
 	}
 
 	[Fact]
@@ -41,17 +41,17 @@ public class DrivingTests
 		Game.Play("LEVEL1", "wait:0.1");
 		multitouch.gearG = true;
 		Engine.Keys.Add(KeyCode.UpArrow);
-		Game.Frames(0.1f);
-		Assert.Equal(250 / 3.5f * -0.1f, Game.Bus().frontleft.motorTorque);
-		Assert.Equal(250 / 3.5f * -0.1f / 2, Game.Bus().rearright.motorTorque);
+		Host.Frames(0.1f);
+		Assert.Equal(250 / 3.5f * -0.1f, Host.Bus().frontleft.motorTorque);
+		Assert.Equal(250 / 3.5f * -0.1f / 2, Host.Bus().rearright.motorTorque);
 		Engine.Keys.Clear();
-		Game.Bus().rigidbody.velocity = new Vector3(0, 0, 5);
+		Host.Bus().rigidbody.velocity = new Vector3(0, 0, 5);
 		Engine.Keys.Add(KeyCode.DownArrow);
-		Game.Frames(0.1f);
-		Assert.Equal(5, Game.Bus().rigidbody.velocity.z);
+		Host.Frames(0.1f);
+		Assert.Equal(5, Host.Bus().rigidbody.velocity.z);
 		Engine.Keys.Clear();
-		Game.Frames(0.1f);
-		Assert.Equal(0, Game.Bus().rigidbody.velocity.z);
+		Host.Frames(0.1f);
+		Assert.Equal(0, Host.Bus().rigidbody.velocity.z);
 	}
 
 	[Fact]
@@ -93,11 +93,11 @@ public class DrivingTests
 	public void WaypointsCarryTheirObjectOnceTheLevelIsComplete()
 	{
 		Game.Play("LEVEL1", "wait:0.1");
-		Game.Bus().gameObject.SetActive(false);
+		Host.Bus().gameObject.SetActive(false);
 		JControlledCar.levelcomplete = true;
-		Game.Frames(9.9f);
+		Host.Frames(9.9f);
 		Assert.Equal(new Vector3(0, 5, 100), GameObject.Find("offflight").transform.position);
-		Game.Frames(0.5f);
+		Host.Frames(0.5f);
 		Vector3 w1 = GameObject.Find("w1").transform.position;
 		Assert.True(Vector3.Distance(GameObject.Find("offflight").transform.position, w1) < Vector3.Distance(new Vector3(0, 5, 100), w1) - 5);
 		JControlledCar.levelcomplete = false;

@@ -15,19 +15,6 @@ static class Game
 		return output.ToString();
 	}
 
-	/// <summary>Goes on with the scene the last run left, for the given seconds.</summary>
-	public static void Frames(float seconds)
-	{
-		for (int i = 0; i < seconds / Host.FrameTime; i++) Engine.Frame(Host.FrameTime);
-	}
-
-	public static JControlledCar Bus()
-	{
-		foreach (GameObject o in Engine.Objects)
-			if (o.GetComponent<JControlledCar>() != null) return o.GetComponent<JControlledCar>();
-		return null;
-	}
-
 	public static string ScreenRect(string name)
 	{
 		return GameObject.Find(name).guiTexture.GetScreenRect().ToString();
