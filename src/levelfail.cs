@@ -227,9 +227,9 @@ public class levelfail : MonoBehaviour {
 	}
 	
 	void Update (){
-		// GetMouseButton stays true every frame the button is held, so MovementControl runs
-		// repeatedly during one press.
-		if(Input.GetMouseButton(0)){
+		// GetMouseButtonDown is true only on the frame the press starts, so one tap runs
+		// MovementControl once.
+		if(Input.GetMouseButtonDown(0)){
 				print ("left button clicked");
 			MovementControl(Input.mousePosition);
 		}	

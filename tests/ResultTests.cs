@@ -84,6 +84,8 @@ public class ResultTests
 		Assert.Contains("scene: Menu 1", Game.Play("levelfail", "wait:2", "click:home"));
 		JControlledCar.currentlevel = 6;
 		Assert.Contains("scene: LEVEL6", Game.Play("levelfail", "wait:2", "click:retry"));
-		Assert.Contains("url: market://", Game.Play("levelfail", "wait:2", "click:mgames"));
+		string moreGames = Game.Play("levelfail", "wait:2", "hold:mgames:0.5");
+		Assert.Contains("url: market://", moreGames);
+		Assert.DoesNotContain("more frames) url:", moreGames);
 	}
 }
