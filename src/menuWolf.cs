@@ -278,11 +278,9 @@ public class menuWolf : MonoBehaviour {
 			if (Input.GetMouseButtonDown (0))	
 			{				
 				Loading.levelName = "LEVEL" + PlayerPrefs.GetInt("Level");
-				// WOLF1 and WOLF5 set WolfNo at different points in their blocks, and WOLF1 does
-				// not set WolfNo at all, so after picking WOLF1 the key keeps whatever value it
-				// held before.
 				if(hit.transform.name == "WOLF1")
 				{
+					PlayerPrefs.SetInt("WolfNo",1);
 					selectedwolf = "WOLF1";
 					Debug.Log("Wolf1 Selected");
 					// LoadLevel takes effect only when the current frame ends, so the other name

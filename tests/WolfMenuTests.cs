@@ -13,6 +13,8 @@ public class WolfMenuTests
 		Assert.Equal("WOLF2", menuWolf.selectedwolf);
 		Assert.Contains("scene: Loading", output);
 		Assert.Contains("scene: LEVEL3", output);
+		Game.Play("pref:ComeFrom=Level", "pref:Level=2", "pref:WolfNo=3", "WolfMenu", "wait:3", "tap:WOLF1");
+		Assert.Equal(1, PlayerPrefs.GetInt("WolfNo"));
 	}
 
 	[Fact]
