@@ -91,14 +91,16 @@ void Start()
 {
 // Lowers the centre of mass by 1.5 units so the tall body is less inclined to roll in turns.
 rigidbody.centerOfMass+=new Vector3(0,-1.5f,0);
+// The wheels' own grip, read once: ReverseSlip lowers it while the bus rolls backwards and puts
+// it back after.
+        myForwardFriction= frontleft.forwardFriction.stiffness;
+        mySidewayFriction= frontleft.sidewaysFriction.stiffness;
 }
 
 void FixedUpdate()
 {
 slipForwardFriction=0.05f; 
          slipSidewayFriction=0.022f;
-        myForwardFriction= frontleft.forwardFriction.stiffness;
-        mySidewayFriction= frontleft.sidewaysFriction.stiffness;
 
 isaccelarate= multitouch.accelG;
 
@@ -362,16 +364,21 @@ void SetRearSlip( float currentForwardFriction,float currentSidewayFriction)
 	
 	float frontSidewayFriction = currentSidewayFriction; 
 	float frontForwardFriction=currentForwardFriction;
-	float frontfForwardStiffness=frontleft.forwardFriction.stiffness;
-	float frontrForwardStiffness=frontright.forwardFriction.stiffness;
-	float frontfSideStiffness=frontleft.sidewaysFriction.stiffness;
-	float frontrSideStiffness=frontright.sidewaysFriction.stiffness;
+	WheelFrictionCurve frontfForwardStiffness=frontleft.forwardFriction;
+	WheelFrictionCurve frontrForwardStiffness=frontright.forwardFriction;
+	WheelFrictionCurve frontfSideStiffness=frontleft.sidewaysFriction;
+	WheelFrictionCurve frontrSideStiffness=frontright.sidewaysFriction;
 	
 	
-	frontfForwardStiffness=frontForwardFriction;
-	frontrForwardStiffness=frontForwardFriction;
-	frontrSideStiffness=frontSidewayFriction;
-	frontfSideStiffness=frontSidewayFriction;
+	frontfForwardStiffness.stiffness=frontForwardFriction;
+	frontrForwardStiffness.stiffness=frontForwardFriction;
+	frontrSideStiffness.stiffness=frontSidewayFriction;
+	frontfSideStiffness.stiffness=frontSidewayFriction;
+	// The curves are copies, so they take effect only when handed back to the wheels.
+	frontleft.forwardFriction=frontfForwardStiffness;
+	frontright.forwardFriction=frontrForwardStiffness;
+	frontleft.sidewaysFriction=frontfSideStiffness;
+	frontright.sidewaysFriction=frontrSideStiffness;
 }
 
 }
