@@ -150,10 +150,14 @@ rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 
 else if(isbrake && accel>=0) 
 { 
-		// Each braking step removes a tenth of accel. It decays toward zero but never crosses it,
-		// so the accel >= 0 guard stays true.
+		// Each braking step removes a tenth of accel, and the wheels' torque with it. It decays
+		// toward zero but never crosses it, so the accel >= 0 guard stays true.
 		float currdeaccel=accel;
 		accel-=currdeaccel/10;
+frontleft.motorTorque=engtorque/gearratio[currentgear]*accel;
+frontright.motorTorque=engtorque/gearratio[currentgear]*accel;
+rearleft.motorTorque=engtorque/gearratio[currentgear]*accel/2;
+rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 }
 
 	else if(isbrake==false && isaccelarate==false)

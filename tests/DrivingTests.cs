@@ -27,6 +27,14 @@ public class DrivingTests
 	}
 
 	[Fact]
+	public void BrakingWindsTheTorqueDown()
+	{
+		Game.Play("LEVEL1", "key:UP:0.2", "key:DOWN:0.2");
+		Assert.InRange(Host.Bus().rearleft.motorTorque, 0.1f, 250 / 3.5f * 0.25f / 4);
+		Assert.Equal(Host.Bus().rearleft.motorTorque * 2, Host.Bus().frontright.motorTorque);
+	}
+
+	[Fact]
 	public void GearsShiftUpAndDownByWheelRpm()
 	{
 		Game.Play("LEVEL1", "rpm:1000", "wait:0.1");
