@@ -165,8 +165,8 @@ rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 			rigidbody.velocity=Vector3.zero;
 	}
 
-frontleft.steerAngle= 30 * Input.GetAxis("Horizontal");
-frontright.steerAngle= 30 * Input.GetAxis("Horizontal");
+frontleft.steerAngle= steeringangle + 30 * Input.GetAxis("Horizontal");
+frontright.steerAngle= steeringangle + 30 * Input.GetAxis("Horizontal");
 
 driver = GameObject.Find("Driverpositionnew");
 

@@ -91,6 +91,7 @@ public class DrivingTests
 		steering.angle = 0;
 		string output = Game.Play("LEVEL1", "wait:5", "drag:180,200:250,180");
 		Assert.Contains("value of angle90", output);
+		Assert.Equal(90, Host.Bus().frontright.steerAngle, 0.01f);
 		Assert.Equal(0.1f, steering.angle);
 	}
 
