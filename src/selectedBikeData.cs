@@ -135,7 +135,6 @@ public class selectedBikeData : MonoBehaviour {
 					
 					selectedbike="Bus1_New";
 					goToOtherLevel();
-					Application.LoadLevel("LEVELSELECTION");
 				}	
 			
 				if(hit.transform.name=="Car2" ){
@@ -146,7 +145,6 @@ public class selectedBikeData : MonoBehaviour {
 						{
 							selectedbike="Bus2_New";
 							goToOtherLevel();
-							Application.LoadLevel("LEVELSELECTION");
 						}
 						else
 						{
@@ -164,7 +162,6 @@ public class selectedBikeData : MonoBehaviour {
 						{
 							selectedbike="Bus3_New";
 							goToOtherLevel();
-							Application.LoadLevel("LEVELSELECTION");
 						}
 						else
 						{
@@ -181,7 +178,6 @@ public class selectedBikeData : MonoBehaviour {
 						{
 							selectedbike="Bus4_New";
 							goToOtherLevel();
-							Application.LoadLevel("LEVELSELECTION");
 						}
 						else
 						{
@@ -198,7 +194,6 @@ public class selectedBikeData : MonoBehaviour {
 						{
 							selectedbike="Bus5_New";
 							goToOtherLevel();
-							Application.LoadLevel("LEVELSELECTION");
 						}
 						else
 						{
@@ -214,8 +209,8 @@ public class selectedBikeData : MonoBehaviour {
 	
 	private void goToOtherLevel(){
 		
-		// Coming from a completed level goes straight to the next level. Clearing the flag sends
-		// later picks through the Loading scene starting at LEVEL1.
+		// Coming from a completed level goes straight to the next level; any other pick goes on to
+		// the level selection through the Loading scene. Clearing the flag sends later picks there.
 		if(cameFromLevelCompeter){
 			
 			Application.LoadLevel("LEVEL"+Levelcomplete.nextlevel);
@@ -224,7 +219,7 @@ public class selectedBikeData : MonoBehaviour {
 			
 		}else{
 			
-			Loading.levelName="LEVEL1";
+			Loading.levelName="LEVELSELECTION";
 			Application.LoadLevel("Loading");
 		}
 	}

@@ -21,6 +21,10 @@ public class SelectionTests
 		string output = Game.Play("pref:Truck2UnLocked=true", "TruckSelection", "click:nextArrow", "tap:Car2");
 		Assert.Equal("Bus2_New", selectedBikeData.selectedbike);
 		Assert.Contains("scene: LEVELSELECTION", output);
+		selectedBikeData.cameFromLevelCompeter = true;
+		Levelcomplete.nextlevel = 4;
+		Assert.Contains("scene: LEVEL4", Game.Play("TruckSelection", "tap:Car1"));
+		Assert.False(selectedBikeData.cameFromLevelCompeter);
 	}
 
 	[Fact]
