@@ -141,8 +141,8 @@ rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 	else{
 accel=0.25f;
 				
-				frontleft.motorTorque=accel;
-frontright.motorTorque=accel;
+				frontleft.motorTorque=engtorque/gearratio[currentgear]*accel;
+frontright.motorTorque=engtorque/gearratio[currentgear]*accel;
 rearleft.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 }

@@ -12,7 +12,7 @@ public class DrivingTests
 		Assert.Equal("Bus3_New(Clone)", Host.Bus().name);
 		Assert.Contains("gui label \"00:01\"", output);
 		Assert.Equal(4, JControlledCar.camview);
-		Assert.Equal(0.25f, Host.Bus().frontleft.motorTorque);
+		Assert.Equal(250 / 3.5f * 0.25f, Host.Bus().frontleft.motorTorque);
 		Assert.Equal(250 / 3.5f * 0.25f / 2, Host.Bus().rearleft.motorTorque);
 	}
 
@@ -22,7 +22,7 @@ public class DrivingTests
 		selectedBikeData.selectedbike = "Bus4_New";
 		Game.Play("LEVEL1", "key:UP:0.2");
 		Assert.Equal("Bus4_New(Clone)", Host.Bus().name);
-		Assert.Equal(0.25f, Host.Bus().frontright.motorTorque);
+		Assert.Equal(250 / 3.5f * 0.25f, Host.Bus().frontright.motorTorque);
 		selectedBikeData.selectedbike = null;
 	}
 
