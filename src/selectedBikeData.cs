@@ -131,7 +131,7 @@ public class selectedBikeData : MonoBehaviour {
 			// The ray reaches 10000 units, so any bus in front of the camera can be hit.
 			if(Physics.Raycast(ray, out hit, 10000)){
 				print("Raycast");
-				if(hit.transform.name=="Car1"){
+				if(hit.transform.name=="Car1" && CarsObj.transform.position.x ==0){
 					
 					selectedbike="Bus1_New";
 					goToOtherLevel();
