@@ -201,8 +201,8 @@ public class levelfail : MonoBehaviour {
 		print ("Gservices1");
 		checklogin();
 		print ("Gservices2");
-		// Two ad requests are scheduled: one after 1.5 s that runs only on Android, and one after
-		// 3 s with no platform check.
+		// Two ad requests are scheduled, one for each kind of platform: after 1.5 s on Android, and
+		// after 3 s elsewhere.
 		StartCoroutine(waitforad());
         Invoke("Ad_LeveFail_RunAction", 1.5f);
 	}
@@ -245,7 +245,8 @@ public class levelfail : MonoBehaviour {
 	IEnumerator waitforad()
 	{
 		yield return new WaitForSeconds(3.0f);
-		DaldaLorAdsManager.Instance.ShowAd(GameState.LEVEL_FAIL);
+		if (Application.platform != RuntimePlatform.Android)
+			DaldaLorAdsManager.Instance.ShowAd(GameState.LEVEL_FAIL);
 	}
 	
 	void showRating(){
