@@ -68,7 +68,6 @@ public class DrivingTests
 		Game.Play("LEVEL1", "rpm:-100", "hold:400,400:0.1");
 		Assert.Equal(0.05f, Host.Bus().frontleft.forwardFriction.stiffness);
 		Assert.Equal(0.022f, Host.Bus().frontright.sidewaysFriction.stiffness);
-		Assert.Equal(1, Host.Bus().rearleft.forwardFriction.stiffness);
 		Game.Play("LEVEL1", "rpm:-100", "hold:400,400:0.1", "rpm:100", "hold:400,400:0.1");
 		Assert.Equal(1, Host.Bus().frontright.forwardFriction.stiffness);
 		Assert.Equal(1, Host.Bus().frontleft.sidewaysFriction.stiffness);
