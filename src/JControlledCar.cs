@@ -72,10 +72,10 @@ private Vector3 pausePos = new Vector3(0.21f, 0.3f, 1f);
 /// </summary>
 void Awake(){
 
- pausesymbol=(GameObject.Find("pause") as GameObject).guiTexture;
+ pausesymbol=GameObject.Find("pause").guiTexture;
 pausesymbol.pixelInset= new Rect(0, 0, (Screen.width)/12, (Screen.width)/12);
 
-pausebg=(GameObject.Find("pausescreen") as GameObject).guiTexture;
+pausebg=GameObject.Find("pausescreen").guiTexture;
 		pausebg.pixelInset= new Rect(0,0,(Screen.width)/1.9f,(Screen.height)/2f);
 	
 		pausebg.gameObject.SetActive(false);
@@ -265,7 +265,7 @@ ReverseSlip();
 camview=1;
 		}
 		}
-		GUI.Label(new Rect((Screen.width )/3, (Screen.height )/32, (Screen.width)/4, (Screen.height )/4),string.Empty+camview.ToString());
+		GUI.Label(new Rect((Screen.width )/3, (Screen.height )/32, (Screen.width)/4, (Screen.height )/4),camview.ToString());
 
     }
 

@@ -227,14 +227,13 @@ levelscore = 200;
 void OnGUI()
 {
 // Font size follows screen width, e.g. 1280 px wide gives 36.
-int size = Screen.width/35;
-textStyle.fontSize = int.Parse(size.ToString());
+textStyle.fontSize = Screen.width/35;
 textStyle.normal.textColor = Color.white;
         textStyle.font = scoreFont;
 // Saved running total, already including this level's score.
-GUI.Label(new Rect((Screen.width/1.8f),(Screen.height/2.1f),200,100),""+PlayerPrefs.GetInt(gameEnum.Score).ToString(),textStyle);
+GUI.Label(new Rect((Screen.width/1.8f),(Screen.height/2.1f),200,100),PlayerPrefs.GetInt(gameEnum.Score).ToString(),textStyle);
 // Score from this run only, placed a little higher on the screen than the total.
-GUI.Label(new Rect((Screen.width/1.8f),(Screen.height/2.6f),200,100),""+levelscore.ToString(), textStyle);
+GUI.Label(new Rect((Screen.width/1.8f),(Screen.height/2.6f),200,100),levelscore.ToString(), textStyle);
 }
 
 /// <summary>

@@ -90,7 +90,7 @@ public class menu : MonoBehaviour {
 		moregames.pixelInset = new Rect(0f, 0f, Screen.width / 8.5f, Screen.width / 9);
 		
 		box=GameObject.Find ("box").guiTexture;
-		box.guiTexture.pixelInset=new Rect(0f, 0f,Screen.width / 4.25f, Screen.width / 4);
+		box.pixelInset=new Rect(0f, 0f,Screen.width / 4.25f, Screen.width / 4);
 		
 		
 		
@@ -133,7 +133,7 @@ public class menu : MonoBehaviour {
 	{	
 		Debug.Log("authenticationSucceededEvent: "+param);
 		// Swaps the Google button image to the signed-in texture, then rechecks login state.
-		google.guiTexture.texture = GsignedIn;
+		google.texture = GsignedIn;
 		checklogin ();
 	}
 	

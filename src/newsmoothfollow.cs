@@ -159,7 +159,7 @@ public class newsmoothfollow : MonoBehaviour {
 		
 		if(camviewvalue==5){
 			showbtns=false;
-			transform.position=Vector3.Lerp(transform.position,Player1.transform.position,0.2f*Time.deltaTime);
+			transform.position=Vector3.Lerp(transform.position,Player1.position,0.2f*Time.deltaTime);
 			SmoothLookAt();
 			camera.farClipPlane=800f;
 		}

@@ -39,11 +39,11 @@ public class selectedBikeData : MonoBehaviour {
 		GuiTextureSizer(mgames, 115, 102);
 		GuiTextureSizer(title, 426, 80);
 		
-		bg = (GameObject.Find("BG") as GameObject).guiTexture;
+		bg = GameObject.Find("BG").guiTexture;
 		
 		 bg.pixelInset=new Rect(0,0,Screen.width,Screen.height);
 		
-		taptoselect = (GameObject.Find("Tap") as GameObject).guiText;
+		taptoselect = GameObject.Find("Tap").guiText;
 		taptoselect.fontSize=Screen.height/20;
 		
 		Bus1_New = GameObject.Find("Bus1_New");

@@ -53,46 +53,46 @@ public class settings : MonoBehaviour {
 			
 		// Every element is found by object name, so a missing name throws here. Heights are
 		// fractions of the screen width, which keeps each image's proportions on any resolution.
-		settingsBg=(GameObject.Find("settingsBG") as GameObject).guiTexture;
+		settingsBg=GameObject.Find("settingsBG").guiTexture;
 		settingsBg.pixelInset=new Rect(0,0,Screen.width ,Screen.height);
 		
-		production=(GameObject.Find("production") as GameObject).guiTexture;
+		production=GameObject.Find("production").guiTexture;
 		production.pixelInset=new Rect(0,0, (Screen.width)/6.5f, (Screen.width)/20);
 		
-		mGamesBtn=(GameObject.Find("Mgames") as GameObject).guiTexture;
+		mGamesBtn=GameObject.Find("Mgames").guiTexture;
 		mGamesBtn.pixelInset=new Rect(0,0, (Screen.width)/10, (Screen.width)/18);
 		
-		title=(GameObject.Find("settingsTitle") as GameObject).guiTexture;
+		title=GameObject.Find("settingsTitle").guiTexture;
 		title.pixelInset=new Rect(0,0,(Screen.width)/3f,(Screen.width)/8.5f);
 		
-		bribeviaLog=(GameObject.Find("timuzlogo") as GameObject).guiTexture;
+		bribeviaLog=GameObject.Find("timuzlogo").guiTexture;
 		bribeviaLog.pixelInset=new Rect(0,0,(Screen.width)/3.8f,(Screen.width)/10);
 		
-		stuntmania=(GameObject.Find("stuntmania") as GameObject).guiTexture;
+		stuntmania=GameObject.Find("stuntmania").guiTexture;
 		stuntmania.pixelInset=new Rect(0,0,(Screen.width)/6,(Screen.width)/8);
 		
-		google=(GameObject.Find("G+") as GameObject).guiTexture;
+		google=GameObject.Find("G+").guiTexture;
 		google.pixelInset=new Rect(0,0, (Screen.width)/20, (Screen.width)/20);
 		
-		web=(GameObject.Find("web") as GameObject).guiTexture;
+		web=GameObject.Find("web").guiTexture;
 		web.pixelInset=new Rect(0,0,Screen.width/9f,Screen.width/28f);
 		
-		mute=(GameObject.Find("mute") as GameObject).guiTexture;
+		mute=GameObject.Find("mute").guiTexture;
 		mute.pixelInset=new Rect(0,0, (Screen.width)/10, (Screen.width)/18);
 		
-		copyright=(GameObject.Find("copyright") as GameObject).guiTexture;
+		copyright=GameObject.Find("copyright").guiTexture;
 		copyright.pixelInset=new Rect(0,0,(Screen.width)/4,(Screen.width)/60);
 		
-		resetbutton=(GameObject.Find("reset") as GameObject).guiTexture;
+		resetbutton=GameObject.Find("reset").guiTexture;
 		resetbutton.pixelInset=new Rect(0,0, (Screen.width)/10, (Screen.width)/18);
 		
-		ShareonFB=(GameObject.Find("FB") as GameObject).guiTexture;
+		ShareonFB=GameObject.Find("FB").guiTexture;
 		ShareonFB.pixelInset=new Rect(0,0, (Screen.width)/20, (Screen.width)/20);
 					
-		homebtn=(GameObject.Find("home") as GameObject).guiTexture;
+		homebtn=GameObject.Find("home").guiTexture;
 		homebtn.pixelInset=new Rect(0,0, (Screen.width)/10, (Screen.width)/18);
 		
-		twit=(GameObject.Find("twitter") as GameObject).guiTexture;
+		twit=GameObject.Find("twitter").guiTexture;
 		twit.pixelInset=new Rect(0,0,(Screen.width)/20,(Screen.width)/20);
 
 		// The delays stagger the intro: background at 0 s, title at 0.5 s, logos and text up to
@@ -143,7 +143,7 @@ if (homebtn.GetScreenRect().Contains(position)){
 			
 			// The button is tinted before the scene load is requested, so the tint is only visible
 			// until the menu scene replaces this one.
-			homebtn.guiTexture.color=selectedOverColor;
+			homebtn.color=selectedOverColor;
 			Application.LoadLevel("Menu");
 		
   			}
