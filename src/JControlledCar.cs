@@ -152,8 +152,7 @@ else if(isbrake && accel>=0)
 { 
 		// Each braking step removes a tenth of accel, and the wheels' torque with it. It decays
 		// toward zero but never crosses it, so the accel >= 0 guard stays true.
-		float currdeaccel=accel;
-		accel-=currdeaccel/10;
+		accel-=accel/10;
 frontleft.motorTorque=engtorque/gearratio[currentgear]*accel;
 frontright.motorTorque=engtorque/gearratio[currentgear]*accel;
 rearleft.motorTorque=engtorque/gearratio[currentgear]*accel/2;
@@ -178,8 +177,7 @@ levelname = Application.loadedLevelName;
 print("levelname"+levelname);
 		// The scene name must be five characters followed by an integer; "LEVEL12" gives 12. Any
 		// other form makes int.Parse throw.
-		string lvl = levelname.Substring(5);
-		currentlevel = int.Parse(lvl);
+		currentlevel = int.Parse(levelname.Substring(5));
 		
 print("level :: "+currentlevel);
 
@@ -349,35 +347,31 @@ else
 
 void SetRearSlip( float currentForwardFriction,float currentSidewayFriction)
 {
-	float rearForwardFriction = currentForwardFriction; 
-	float rearSidewayFriction=currentSidewayFriction;
 	float rearfForwardStiffness=rearleft.forwardFriction.stiffness;
 	float rearrForwardStiffness=rearright.forwardFriction.stiffness;
 	float rearfSideStiffness=rearleft.sidewaysFriction.stiffness;
 	float rearrSideStiffness=rearright.sidewaysFriction.stiffness;
 
-	rearfForwardStiffness=rearForwardFriction;
-	rearrForwardStiffness=rearForwardFriction;
-	rearfSideStiffness=rearSidewayFriction;
-	rearrSideStiffness=rearSidewayFriction;
+	rearfForwardStiffness=currentForwardFriction;
+	rearrForwardStiffness=currentForwardFriction;
+	rearfSideStiffness=currentSidewayFriction;
+	rearrSideStiffness=currentSidewayFriction;
 
 }
 
  void SetFrontSlip(float currentForwardFriction,float currentSidewayFriction)
 {
 	
-	float frontSidewayFriction = currentSidewayFriction; 
-	float frontForwardFriction=currentForwardFriction;
 	WheelFrictionCurve frontfForwardStiffness=frontleft.forwardFriction;
 	WheelFrictionCurve frontrForwardStiffness=frontright.forwardFriction;
 	WheelFrictionCurve frontfSideStiffness=frontleft.sidewaysFriction;
 	WheelFrictionCurve frontrSideStiffness=frontright.sidewaysFriction;
 	
 	
-	frontfForwardStiffness.stiffness=frontForwardFriction;
-	frontrForwardStiffness.stiffness=frontForwardFriction;
-	frontrSideStiffness.stiffness=frontSidewayFriction;
-	frontfSideStiffness.stiffness=frontSidewayFriction;
+	frontfForwardStiffness.stiffness=currentForwardFriction;
+	frontrForwardStiffness.stiffness=currentForwardFriction;
+	frontrSideStiffness.stiffness=currentSidewayFriction;
+	frontfSideStiffness.stiffness=currentSidewayFriction;
 	// The curves are copies, so they take effect only when handed back to the wheels.
 	frontleft.forwardFriction=frontfForwardStiffness;
 	frontright.forwardFriction=frontrForwardStiffness;

@@ -102,13 +102,7 @@ Application.LoadLevel("Loading");
 /// </summary>
 public void checkBikesLockStatus()
 {
-GameObject lockTex1;
-GameObject lockTex3;
-GameObject lockTex4;
 lockTex2 = GameObject.Find("fbshare");
-lockTex1 = GameObject.Find("lock3");
-lockTex3 = GameObject.Find("lock4");
-lockTex4 = GameObject.Find("lock5");
 
 if(PlayerPrefs.GetInt(gameEnum.LevelsUnlocked) >= 2)
 {
@@ -155,8 +149,6 @@ print("gameenum"+PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 /// </summary>
 public static void unlockShareBike()
 {
-		GameObject lockTex2;
-		lockTex2 = GameObject.Find("lock2");
 		fbShareButton.SetActive(false);
     
 }

@@ -233,13 +233,6 @@ public class levelfail : MonoBehaviour {
 				print ("left button clicked");
 			MovementControl(Input.mousePosition);
 		}	
-		
-		float _time=5;
-		_time-=Time.time;
-		if(_time<=0){
-			_time=5;
-		}
-		
 	}
 	
 	IEnumerator waitforad()

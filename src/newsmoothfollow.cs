@@ -49,7 +49,6 @@ public class newsmoothfollow : MonoBehaviour {
 		// Substring(5) throws if the loaded scene name is shorter than five characters.
 		string name=Application.loadedLevelName;
 		string suffix=name.Substring(5);
-		string value=suffix.ToString();
 		drivertex = GameObject.Find ("driver").guiTexture;
 		drivertex.pixelInset = new Rect (0f,0f,Screen.width,Screen.height);
 		drivertex.gameObject.SetActive(false);

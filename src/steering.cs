@@ -66,9 +66,7 @@ public class steering : MonoBehaviour
    else if (Input.GetMouseButtonUp(0))
    {  
    	// On release, the wheel returns to 0.1 degrees rather than exactly 0.
-   	float angle1=0.1f;
-   	
-   angle= angle1;
+   angle= 0.1f;
    
     rotating = false;
    }
