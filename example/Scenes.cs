@@ -77,7 +77,7 @@ public static class Scenes
 		selection.AddComponent<Levelselection>();
 		selection.AddComponent<levels>();
 		for (int i = 1; i <= 10; i++) Obj("Level" + i, i, 0, 5).AddComponent<Renderer>();
-		foreach (string name in "fbshare 5Unlock 7Unlock 8Unlock 9Unlock lock2 lock3 lock4 lock5".Split(' ')) Obj(name);
+		foreach (string name in "fbshare 5Unlock 7Unlock 8Unlock 9Unlock".Split(' ')) Obj(name);
 	}
 
 	/// <summary>
