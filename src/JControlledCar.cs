@@ -164,8 +164,8 @@ rearright.motorTorque=engtorque/gearratio[currentgear]*accel/2;
 			rigidbody.velocity=Vector3.zero;
 	}
 
-frontleft.steerAngle= steeringangle + 30 * Input.GetAxis("Horizontal");
-frontright.steerAngle= steeringangle + 30 * Input.GetAxis("Horizontal");
+frontleft.steerAngle= steeringangle + steerstrength * Input.GetAxis("Horizontal");
+frontright.steerAngle= steeringangle + steerstrength * Input.GetAxis("Horizontal");
 
 driver = GameObject.Find("Driverpositionnew");
 

@@ -167,9 +167,9 @@ public class levelfail : MonoBehaviour {
 		
 		// Home, retry and more games use times of 0.5, 0.75 and 1 s, so they land one after
 		// another.
-		iTween.MoveTo(home.gameObject, iTween.Hash("x", 0.45, "y", 0.12, "time", 0.5,"delay",1, "easetype","easeOutQuint"));
-		iTween.MoveTo(retry.gameObject, iTween.Hash("x", 0.3, "y", 0.12, "time", 0.75, "delay",1, "easetype","easeOutQuint"));
-		iTween.MoveTo(mgames.gameObject, iTween.Hash("x", 0.6, "y", 0.12, "time", 1, "delay",1, "easetype","easeOutQuint"));
+		iTween.MoveTo(home.gameObject, iTween.Hash("x", _homepos.x, "y", 0.12, "time", 0.5,"delay",1, "easetype","easeOutQuint"));
+		iTween.MoveTo(retry.gameObject, iTween.Hash("x", _retrypos.x, "y", 0.12, "time", 0.75, "delay",1, "easetype","easeOutQuint"));
+		iTween.MoveTo(mgames.gameObject, iTween.Hash("x", _mgamespos.x, "y", 0.12, "time", 1, "delay",1, "easetype","easeOutQuint"));
 		iTween.MoveTo(next.gameObject, iTween.Hash("y", _nextpos.y, "time", 1.5,"delay",1, "easetype","easeOutQuint"));
 		iTween.MoveTo(fb.gameObject, iTween.Hash("y", _fbpos.y, "time", 0.5,"delay",1, "easetype","easeOutQuint"));
 		iTween.MoveTo(scoretxt.gameObject, iTween.Hash("y", _scoretxtpos.y, "time", 0.5,"delay",1, "easetype","easeOutQuint"));
