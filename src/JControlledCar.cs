@@ -362,21 +362,21 @@ void SetRearSlip( float currentForwardFriction,float currentSidewayFriction)
  void SetFrontSlip(float currentForwardFriction,float currentSidewayFriction)
 {
 	
-	WheelFrictionCurve frontfForwardStiffness=frontleft.forwardFriction;
-	WheelFrictionCurve frontrForwardStiffness=frontright.forwardFriction;
-	WheelFrictionCurve frontfSideStiffness=frontleft.sidewaysFriction;
-	WheelFrictionCurve frontrSideStiffness=frontright.sidewaysFriction;
+	WheelFrictionCurve frontfForwardFriction=frontleft.forwardFriction;
+	WheelFrictionCurve frontrForwardFriction=frontright.forwardFriction;
+	WheelFrictionCurve frontfSideFriction=frontleft.sidewaysFriction;
+	WheelFrictionCurve frontrSideFriction=frontright.sidewaysFriction;
 	
 	
-	frontfForwardStiffness.stiffness=currentForwardFriction;
-	frontrForwardStiffness.stiffness=currentForwardFriction;
-	frontrSideStiffness.stiffness=currentSidewayFriction;
-	frontfSideStiffness.stiffness=currentSidewayFriction;
+	frontfForwardFriction.stiffness=currentForwardFriction;
+	frontrForwardFriction.stiffness=currentForwardFriction;
+	frontrSideFriction.stiffness=currentSidewayFriction;
+	frontfSideFriction.stiffness=currentSidewayFriction;
 	// The curves are copies, so they take effect only when handed back to the wheels.
-	frontleft.forwardFriction=frontfForwardStiffness;
-	frontright.forwardFriction=frontrForwardStiffness;
-	frontleft.sidewaysFriction=frontfSideStiffness;
-	frontright.sidewaysFriction=frontrSideStiffness;
+	frontleft.forwardFriction=frontfForwardFriction;
+	frontright.forwardFriction=frontrForwardFriction;
+	frontleft.sidewaysFriction=frontfSideFriction;
+	frontright.sidewaysFriction=frontrSideFriction;
 }
 
 }

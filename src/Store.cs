@@ -45,7 +45,7 @@ public class Store : MonoBehaviour {
 	Vector3 _lock3pos = new Vector3(0.23f, 0.28f, 1);
 
 	int nextlevel;
-	bool onTimeclick;
+	bool oneTimeClick;
 	bool mgamesclicked;
 void Start () {
 
@@ -111,21 +111,21 @@ private void MovementControl(Vector2 position)
 			Application.LoadLevel("Menu");
 		}
 
-		// A panel responds only while its lock overlay is active, and onTimeclick lets just one of
-		// the three respond until the screen reloads.
-		if(noads.GetScreenRect().Contains(position) && !onTimeclick && lockTex1.gameObject.activeInHierarchy)
+		// A panel responds only while its lock overlay is active, and oneTimeClick lets just one
+		// of the three respond until the screen reloads.
+		if(noads.GetScreenRect().Contains(position) && !oneTimeClick && lockTex1.gameObject.activeInHierarchy)
 		{
 		Debug.Log ("jgljkhdsg");
-		onTimeclick = true;
+		oneTimeClick = true;
 		}
 		
-		if(trucks.GetScreenRect().Contains(position) && !onTimeclick && lockTex2.gameObject.activeInHierarchy)
+		if(trucks.GetScreenRect().Contains(position) && !oneTimeClick && lockTex2.gameObject.activeInHierarchy)
 		{
-		onTimeclick = true;
+		oneTimeClick = true;
 		}
-		if(levels.GetScreenRect().Contains(position) && !onTimeclick && lockTex3.gameObject.activeInHierarchy)
+		if(levels.GetScreenRect().Contains(position) && !oneTimeClick && lockTex3.gameObject.activeInHierarchy)
 		{
-		onTimeclick = true;
+		oneTimeClick = true;
 		}
 		// mgamesclicked is never set here, so this check always passes.
 		if(mgames.GetScreenRect().Contains(position) && !mgamesclicked)

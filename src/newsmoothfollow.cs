@@ -241,8 +241,8 @@ public class newsmoothfollow : MonoBehaviour {
 		if(showbtns==true){
 			// Time left is countDownSeconds minus seconds since ResetTimer; countDownSeconds is
 			// never set here, so it stays 0 and the time goes negative.
-			float fensec = (Time.time - startTime);
-			restSeconds = countDownSeconds - fensec;
+			float elapsedSeconds = (Time.time - startTime);
+			restSeconds = countDownSeconds - elapsedSeconds;
 			JControlledCar.timeseconds = restSeconds;
 			// Exact float equality, so this is reached only if the value lands exactly on 60.
 			if(restSeconds == 60)
